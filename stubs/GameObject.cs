@@ -43,7 +43,7 @@ namespace UnityEngine
 			foreach (Component c in components.ToArray())
 			{
 				MethodInfo m = c is MonoBehaviour ? c.GetType().GetMethod(methodName, Engine.anyMember) : null;
-				if (m != null) m.Invoke(c, Engine.anyMember | BindingFlags.DoNotWrapExceptions, null, m.GetParameters().Length == 0 ? null : new[] { value }, null);
+				if (m != null) m.Invoke(c, BindingFlags.DoNotWrapExceptions, null, m.GetParameters().Length == 0 ? null : new[] { value }, null);
 			}
 		}
 	}
@@ -70,7 +70,7 @@ namespace UnityEngine
 			}
 		}
 
-		public Vector3 up { get { return rot * new Vector3(0, 1, 0); } }
+		public Vector3 up { get { return rot * Vector3.up; } }
 		public Vector3 right { get { return rot * new Vector3(1, 0, 0); } }
 		public Vector3 forward { get { return rot * new Vector3(0, 0, 1); } }
 

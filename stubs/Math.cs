@@ -14,11 +14,7 @@ namespace UnityEngine
 		public static Vector3 operator *(Vector3 a, float d) { return new Vector3(a.x * d, a.y * d, a.z * d); }
 
 		// Equal within a tiny tolerance, as in Unity.
-		public static bool operator ==(Vector3 a, Vector3 b)
-		{
-			Vector3 d = a - b;
-			return d.x * d.x + d.y * d.y + d.z * d.z < 1e-10f;
-		}
+		public static bool operator ==(Vector3 a, Vector3 b) { return Distance(a, b) < 1e-5f; }
 		public static bool operator !=(Vector3 a, Vector3 b) { return !(a == b); }
 
 		public static float Distance(Vector3 a, Vector3 b)
@@ -30,7 +26,7 @@ namespace UnityEngine
 		public static Vector3 MoveTowards(Vector3 current, Vector3 target, float maxDistanceDelta)
 		{
 			float dist = Distance(current, target);
-			if (dist <= maxDistanceDelta || dist == 0) return target;
+			if (dist <= maxDistanceDelta) return target;
 			return current + (target - current) * (maxDistanceDelta / dist);
 		}
 	}
