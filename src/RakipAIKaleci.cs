@@ -94,7 +94,7 @@ public class RakipAIKaleci : MonoBehaviour {
 				KickSound.GetComponent<AudioSource>().Play();}}
 	}
 
-	void Main () {
+	void Awake () {
 		
 		InvokeRepeating("Jump",1f, 2);}
 }

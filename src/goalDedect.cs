@@ -36,7 +36,7 @@ public class goalDedect : MonoBehaviour {
 	/// Matches by object name, so renaming the ball in the scene stops goals counting.
 	/// </summary>
 	public void OnTriggerEnter (Collider col){
-		if( col.gameObject.name =="top") {
+		if( col.gameObject.name =="top" && isGoal == false) {
 			isGoal = true;
 			CrowdSound.GetComponent<AudioSource> ().Play ();
 			AddScore (1);

@@ -13,7 +13,7 @@ public class hihgScore : MonoBehaviour {
 	public void Start () {
 		// Reads 0 when the key has never been saved.
 		highScore = PlayerPrefs.GetInt("HighScore");
-		highScoreText.text =  "High Score: Level " + highScore;
+		highScoreText.text =  "High Score: Level " + (highScore + 1);
 	}
 	
 

@@ -26,7 +26,7 @@ public class kalefoul : MonoBehaviour {
 		if( col.gameObject.name =="player3") no3 = 1;
 
 		noToplam = no1 + no2 + no3;
-		// A new coroutine starts every time the count reaches 3, and earlier ones are not stopped.
+		// A new coroutine starts every time the count reaches 3; a player leaving stops them all.
 		if(noToplam == 3) StartCoroutine ("Wait");
 	}
 
@@ -36,6 +36,7 @@ public class kalefoul : MonoBehaviour {
 		if( col.gameObject.name =="player3") no3 = 0;
 
 		noToplam = no1 + no2 + no3;
+		if(noToplam != 3) StopCoroutine ("Wait");
 	}
 
 	public IEnumerator Wait() {
@@ -47,7 +48,7 @@ public class kalefoul : MonoBehaviour {
 	
 	// Update is called once per frame
 	public void Update () {
-		// Leaving the area cancels the foul at once, even if a coroutine later sets it again.
+		// Leaving the area cancels the foul at once.
 		if (noToplam !=3) foul = false;
 		// Wall sinks to y -7 when clear and rises to y 4.5 on a foul, at 10 units per second.
 		if (foul == false) duvar.position = Vector3.MoveTowards (duvar.position, new Vector3(19.56f,-7,0), 10 * Time.deltaTime);

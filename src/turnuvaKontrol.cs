@@ -31,7 +31,7 @@ public class turnuvaKontrol : MonoBehaviour {
 
 		currentLevelText.text = "Current : Level " + currentLevel;
 
-		highScoreText.text =  "High Score : Level " + highScore;
+		highScoreText.text =  "High Score : Level " + (highScore + 1);
 
 		
 		// Opponents follow a fixed tournament order, not the alphabetical order of the fields: 0
@@ -191,8 +191,8 @@ public class turnuvaKontrol : MonoBehaviour {
 	/// Steps to the next level and saves it; the scene reloads it in Start.
 	/// </summary>
 	public void Listup () {
-		// From 28 this reaches 29, which matches no opponent; only values above 28 wrap to 0.
-		if (listNo <=28) listNo++;
+		// After the last opponent at 28 it wraps to 0.
+		if (listNo <28) listNo++;
 		else listNo = 0;
 
 		PlayerPrefs.SetInt("CurrentLevel",listNo);

@@ -87,14 +87,21 @@ namespace UnityEngine
 	public class MonoBehaviour : Component
 	{
 		internal bool started;
-		List<KeyValuePair<IEnumerator, float>> coroutines = new List<KeyValuePair<IEnumerator, float>>();
+		List<Routine> coroutines = new List<Routine>();
 		List<Repeat> invokes = new List<Repeat>();
 
 		class Repeat { public string method; public float next, rate; }
+		class Routine { public string method; public IEnumerator body; public float due; }
 
 		public void StartCoroutine(string methodName)
 		{
-			Step((IEnumerator)GetType().GetMethod(methodName, Engine.anyMember).Invoke(this, null));
+			Step(new Routine { method = methodName, body = (IEnumerator)GetType().GetMethod(methodName, Engine.anyMember).Invoke(this, null) });
+		}
+
+		// Stops every coroutine started under that name.
+		public void StopCoroutine(string methodName)
+		{
+			coroutines.RemoveAll(c => c.method == methodName);
 		}
 
 		public void InvokeRepeating(string methodName, float time, float repeatRate)
@@ -103,17 +110,18 @@ namespace UnityEngine
 		}
 
 		// Runs a coroutine to its next yield and keeps it until a WaitForSeconds has passed in scaled time.
-		void Step(IEnumerator routine)
+		void Step(Routine routine)
 		{
-			if (!routine.MoveNext()) return;
-			WaitForSeconds wait = routine.Current as WaitForSeconds;
-			coroutines.Add(new KeyValuePair<IEnumerator, float>(routine, Time.time + (wait == null ? 0 : wait.seconds)));
+			if (!routine.body.MoveNext()) return;
+			WaitForSeconds wait = routine.body.Current as WaitForSeconds;
+			routine.due = Time.time + (wait == null ? 0 : wait.seconds);
+			coroutines.Add(routine);
 		}
 
 		internal void RunDue()
 		{
-			foreach (KeyValuePair<IEnumerator, float> c in coroutines.ToArray())
-				if (Time.time >= c.Value) { coroutines.Remove(c); Step(c.Key); }
+			foreach (Routine c in coroutines.ToArray())
+				if (Time.time >= c.due && coroutines.Remove(c)) Step(c);
 			foreach (Repeat r in invokes.ToArray())
 				if (Time.time >= r.next) { r.next += r.rate; Call(r.method); }
 		}
@@ -137,7 +145,7 @@ namespace UnityEngine
 			Time.time += Time.deltaTime;
 			Time.unscaledTime += seconds;
 			foreach (MonoBehaviour b in Behaviours())
-				if (!b.started) { b.started = true; b.Call("Start"); b.Call("Main"); }
+				if (!b.started) { b.started = true; b.Call("Awake"); b.Call("Start"); }
 			foreach (MonoBehaviour b in Behaviours()) { b.Call("FixedUpdate"); b.Call("Update"); }
 			foreach (MonoBehaviour b in Behaviours()) b.RunDue();
 		}

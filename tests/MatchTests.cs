@@ -36,6 +36,7 @@ public class MatchTests : Scene
 		goalDedect goal = Goal();
 		goal.player1.rotation = new Quaternion(0.3f, 0.4f, 0.2f, 0.8f);
 		goal.gameObject.SendMessage("OnTriggerEnter", ball.GetComponent<Collider>());
+		goal.gameObject.SendMessage("OnTriggerEnter", ball.GetComponent<Collider>());
 		Assert.Equal("1", goal.scoreText.text);
 		Assert.True(goal.CrowdSound.GetComponent<AudioSource>().isPlaying);
 		Frames(1);
@@ -123,7 +124,12 @@ public class MatchTests : Scene
 		Collider player2 = Player("player2");
 		kalefoul three = Area(Player("player1"), player2, Player("player3"));
 		kalefoul two = Area(Player("player1"), Player("player2"));
-		Frames(12);
+		Frames(5);
+		three.gameObject.SendMessage("OnTriggerExit", player2);
+		three.gameObject.SendMessage("OnTriggerEnter", player2);
+		Frames(7);
+		Near(new Vector3(19.56f, -7, 0), three.duvar.position);
+		Frames(5);
 		Near(new Vector3(19.56f, 4.5f, 0), three.duvar.position);
 		three.gameObject.SendMessage("OnTriggerExit", player2);
 		Frames(2);

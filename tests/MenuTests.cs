@@ -92,8 +92,8 @@ public class MenuTests : Scene
 	}
 
 	[Theory]
-	[InlineData(7, "High Score: Level 7")]
-	[InlineData(null, "High Score: Level 0")]
+	[InlineData(7, "High Score: Level 8")]
+	[InlineData(null, "High Score: Level 1")]
 	public void HihgScoreShowsTheSavedHighScore(int? saved, string shown)
 	{
 		if (saved != null) PlayerPrefs.SetInt("HighScore", saved.Value);
@@ -122,7 +122,7 @@ public class MenuTests : Scene
 		PlayerPrefs.SetInt("HighScore", 9);
 		turnuvaKontrol tournament = Tournament();
 		Assert.Equal("Current : Level 6", tournament.currentLevelText.text);
-		Assert.Equal("High Score : Level 9", tournament.highScoreText.text);
+		Assert.Equal("High Score : Level 10", tournament.highScoreText.text);
 		Assert.Equal("Austria", tournament.rakipText.text);
 		Assert.Same(tournament.austria, tournament.jersey.mainTexture);
 		tournament.Listup();
@@ -130,17 +130,15 @@ public class MenuTests : Scene
 	}
 
 	[Fact]
-	public void TurnuvaKontrolRaisesTheHighScoreAndListupWrapsAfter29()
+	public void TurnuvaKontrolRaisesTheHighScoreAndListupWrapsFrom28To0()
 	{
 		PlayerPrefs.SetInt("CurrentLevel", 28);
 		PlayerPrefs.SetInt("HighScore", 3);
 		turnuvaKontrol tournament = Tournament();
 		Assert.Equal(28, PlayerPrefs.GetInt("HighScore"));
-		Assert.Equal("High Score : Level 28", tournament.highScoreText.text);
+		Assert.Equal("High Score : Level 29", tournament.highScoreText.text);
 		Assert.Equal("Spain", tournament.rakipText.text);
 		Assert.Same(tournament.spain, tournament.jersey.mainTexture);
-		tournament.Listup();
-		Assert.Equal(29, PlayerPrefs.GetInt("CurrentLevel"));
 		tournament.Listup();
 		Assert.Equal(0, PlayerPrefs.GetInt("CurrentLevel"));
 	}
@@ -150,7 +148,7 @@ public class MenuTests : Scene
 	{
 		turnuvaKontrol tournament = Tournament();
 		Assert.Equal("Current : Level 1", tournament.currentLevelText.text);
-		Assert.Equal("High Score : Level 0", tournament.highScoreText.text);
+		Assert.Equal("High Score : Level 1", tournament.highScoreText.text);
 		Assert.Equal("Ecuador", tournament.rakipText.text);
 		Assert.Same(tournament.ecuador, tournament.jersey.mainTexture);
 	}

@@ -124,7 +124,7 @@ public class PlayerTests : Scene
 	}
 
 	[Fact]
-	public void RakipAIKaleciJumpsEveryTwoSecondsFromMainAndClearsTheBallAboveY2_7()
+	public void RakipAIKaleciJumpsEveryTwoSecondsFromAwakeAndClearsTheBallAboveY2_7()
 	{
 		RakipAIKaleci keeper = Body("rakip3", 14, 2.75f, 0).gameObject.AddComponent<RakipAIKaleci>();
 		keeper.ball = ball.transform;
