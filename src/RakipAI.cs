@@ -197,21 +197,16 @@ public class RakipAI : MonoBehaviour {
 	void OnCollisionEnter(Collision col) {
 		if (col.gameObject.name == "top") {
 			if (rb.position.y>2.25f){
-				int ballRotation1;
-				int ballRotation2;
-				int ballRotation3;ballRotation1=0;
 				// Each quaternion component is zeroed in turn before the push is applied along the
 				// ball's own axes.
 				Quaternion tmp1 = ball.rotation;
-				tmp1.x = ballRotation1;
+				tmp1.x = 0;
 				ball.rotation = tmp1;
-				ballRotation2=0;
 				Quaternion tmp2 = ball.rotation;
-				tmp2.y = ballRotation2;
+				tmp2.y = 0;
 				ball.rotation = tmp2;
-				ballRotation3=0;
 				Quaternion tmp3 = ball.rotation;
-				tmp3.z = ballRotation3;
+				tmp3.z = 0;
 				ball.rotation = tmp3;
 				ball.GetComponent<Rigidbody>().AddForce(ball.GetComponent<Rigidbody>().transform.up * 10);
 				ball.GetComponent<Rigidbody>().AddForce(ball.GetComponent<Rigidbody>().transform.right * -shoot);

@@ -43,7 +43,7 @@ public class RakipAIKaleci : MonoBehaviour {
 		velo = rb.velocity;
 
 		// A keeper that falls below y = -2 is put back at y = 3, keeping its x and z.
-		if (	rb.position.y<-2	){Vector3 pos; int a; a=3;pos = rb.position;pos.y = a;rb.position = pos;}
+		if (	rb.position.y<-2	){Vector3 pos = rb.position;pos.y = 3;rb.position = pos;}
 
 		if (dist >= 5){frekans = 1;}else{frekans = 10;}
 
@@ -75,19 +75,14 @@ public class RakipAIKaleci : MonoBehaviour {
 			// The keeper needs a higher jump (y above 2.7) than outfield players before it clears
 			// the ball. Its clearance is fixed and ignores z.
 			if (rb.position.y>2.7f){
-					int ballRotation1;
-					int ballRotation2;
-					int ballRotation3;ballRotation1=0;
 					Quaternion tmp1 = ball.rotation;
-					tmp1.x = ballRotation1;
+					tmp1.x = 0;
 					ball.rotation = tmp1;
-					ballRotation2=0;
 					Quaternion tmp2 = ball.rotation;
-					tmp2.y = ballRotation2;
+					tmp2.y = 0;
 					ball.rotation = tmp2;
-					ballRotation3=0;
 					Quaternion tmp3 = ball.rotation;
-					tmp3.z = ballRotation3;
+					tmp3.z = 0;
 					ball.rotation = tmp3;
 				ball.GetComponent<Rigidbody>().AddForce(ball.GetComponent<Rigidbody>().transform.up * 30);
 				ball.GetComponent<Rigidbody>().AddForce(ball.GetComponent<Rigidbody>().transform.right * -100);

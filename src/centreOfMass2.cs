@@ -36,7 +36,7 @@ public class centreOfMass2 : MonoBehaviour {
 		distz = rb.position.z - ball.position.z;
 		velo = rb.velocity;
 
-		if (	rb.position.y<-2	){Vector3 pos; int a; a=3;pos = rb.position;pos.y = a;rb.position = pos;}
+		if (	rb.position.y<-2	){Vector3 pos = rb.position;pos.y = 3;rb.position = pos;}
 
 		dist = Vector3.Distance (ball.position, rb.position);
 		dist2 = Vector3.Distance (ball.position, rb2.position);
@@ -63,10 +63,8 @@ public class centreOfMass2 : MonoBehaviour {
 		}	
 		
 		rb.centerOfMass = new Vector3 (Massx, -2.2f, Massz);
-		int rot;
-		rot=0;
 		Quaternion tmp = rb.rotation;
-		tmp.y = rot;
+		tmp.y = 0;
 		rb.rotation = tmp;
 	}
 
@@ -81,19 +79,14 @@ public class centreOfMass2 : MonoBehaviour {
 	void OnCollisionEnter(Collision col) {
 		if (col.gameObject.name == "top") {
 			if (rb.position.y>2.25f){
-				int ballRotation1;
-				int ballRotation2;
-				int ballRotation3;ballRotation1=0;
 				Quaternion tmp1 = ball.rotation;
-				tmp1.x = ballRotation1;
+				tmp1.x = 0;
 				ball.rotation = tmp1;
-				ballRotation2=0;
 				Quaternion tmp2 = ball.rotation;
-				tmp2.y = ballRotation2;
+				tmp2.y = 0;
 				ball.rotation = tmp2;
-				ballRotation3=0;
 				Quaternion tmp3 = ball.rotation;
-				tmp3.z = ballRotation3;
+				tmp3.z = 0;
 				ball.rotation = tmp3;
 				ball.GetComponent<Rigidbody>().AddForce(ball.GetComponent<Rigidbody>().transform.up * 10);
 				// Sends the ball along -right, the opposite of centreOfMass1.
