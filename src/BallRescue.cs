@@ -10,7 +10,7 @@ public class BallRescue : MonoBehaviour
 	/// Restarts the timer each time something enters the trigger, so the five seconds count from
 	/// the latest entry.
 	/// </summary>
-	void OnTriggerEnter (Collider ball){
+	void OnTriggerEnter (Collider col){
 		startTime=Time.time;
 	}
 	
