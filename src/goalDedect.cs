@@ -115,7 +115,7 @@ public class goalDedect : MonoBehaviour {
 	}
 
 	public void UpdateScore (){
-		scoreText.text =  string.Empty +  score;
+		scoreText.text = score.ToString ();
 	}
 
 
